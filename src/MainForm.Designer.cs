@@ -377,7 +377,6 @@ namespace FileListExport {
             // 
             // cmb_size_type
             // 
-            this.cmb_size_type.DataBindings.Add(new System.Windows.Forms.Binding("TabIndex", global::ls_a.Properties.Settings.Default, "cmb_size_type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cmb_size_type.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::ls_a.Properties.Settings.Default, "cmb_size_type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.cmb_size_type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_size_type.FormattingEnabled = true;
