@@ -799,12 +799,12 @@ namespace FileListExport {
                     }
                 }
 
-                // フラグが落ちていたら後続処理を抜ける
-                if (stop_transaction_flg) return new string[0];
-
                 files = new string[sCol.Count];
                 sCol.CopyTo(files, 0);
             }
+
+            // フラグが落ちていたら後続処理を抜ける
+            if (stop_transaction_flg) return new string[0];
 
             return files;
         }
@@ -1216,12 +1216,12 @@ namespace FileListExport {
                 strHeader += Environment.NewLine;
 
                 if (vpath) strHeader += "[ パス名 ]";
-                if (vdir) strHeader += strHeader != "" ? sep + "[ フォルダ名 ]" : "[ フォルダ名 ]";
-                if (vfile) strHeader += strHeader != "" ? sep + "[ ファイル名 ]" : "[ ファイル名 ]";
-                if (vext) strHeader += strHeader != "" ? sep + "[ 拡張子 ]" : "[ 拡張子 ]";
-                if (vsize) strHeader += strHeader != "" ? sep + "[ サイズ ]" : "[ サイズ ]";
-                if (vupat) strHeader += strHeader != "" ? sep + "[ 更新日時 ]" : "[ 更新日時 ]";
-                if (vattr) strHeader += strHeader != "" ? sep + "[ 属性 ]" : "[ 属性 ]";
+                if (vdir) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ フォルダ名 ]" : "[ フォルダ名 ]";
+                if (vfile) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ ファイル名 ]" : "[ ファイル名 ]";
+                if (vext) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ 拡張子 ]" : "[ 拡張子 ]";
+                if (vsize) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ サイズ ]" : "[ サイズ ]";
+                if (vupat) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ 更新日時 ]" : "[ 更新日時 ]";
+                if (vattr) strHeader += !strHeader.EndsWith(Environment.NewLine) ? sep + "[ 属性 ]" : "[ 属性 ]";
             } else if (vh) {
                 strHeader = strHeader + "<html>" + Environment.NewLine;
                 strHeader = strHeader + "<head>" + Environment.NewLine;
