@@ -73,16 +73,27 @@ public class MainFormTests : IDisposable {
         return e;
     }
 
+    void AssertDropTakes(string box, string taken, string refused) {
+        Assert.Equal(DragDropEffects.None, Drop(box + "_DragEnter", refused).Effect);
+        Drop(box + "_DragDrop", refused);
+        Assert.Equal("", Get<TextBox>(box).Text);
+
+        Assert.Equal(DragDropEffects.Copy, Drop(box + "_DragEnter", taken).Effect);
+        Drop(box + "_DragDrop", taken);
+        Assert.Equal(taken, Get<TextBox>(box).Text);
+    }
+
     [Fact]
     public void Start_ShowsSavedSettingsAndSetsDependentControls() {
         Settings.Default.txt_input_file = input;
         Settings.Default.chk_sub_dir = true;
+        Settings.Default.cmb_size_type = "MB";
         Open();
 
         Assert.Equal(input, Get<TextBox>("txt_input_file").Text);
         Assert.True(Get<CheckBox>("chk_sub_dir").Checked);
         Assert.True(Get<RadioButton>("rdo_type_txt").Checked);
-        Assert.Equal("KB", Get<ComboBox>("cmb_size_type").SelectedItem);
+        Assert.Equal("MB", Get<ComboBox>("cmb_size_type").SelectedItem);
         Assert.False(Get<ComboBox>("cmb_csv_type").Enabled);
         Assert.False(Get<ComboBox>("cmb_font_size").Enabled);
         Assert.False(Get<TextBox>("txt_ext").Enabled);
@@ -91,29 +102,13 @@ public class MainFormTests : IDisposable {
     [Fact]
     public void SearchFolderDrop_TakesAFolderAndRefusesAFile() {
         Open();
-        var file = Path.Combine(input, "a.txt");
-
-        Assert.Equal(DragDropEffects.None, Drop("txt_input_file_DragEnter", file).Effect);
-        Drop("txt_input_file_DragDrop", file);
-        Assert.Equal("", Get<TextBox>("txt_input_file").Text);
-
-        Assert.Equal(DragDropEffects.Copy, Drop("txt_input_file_DragEnter", input).Effect);
-        Drop("txt_input_file_DragDrop", input);
-        Assert.Equal(input, Get<TextBox>("txt_input_file").Text);
+        AssertDropTakes("txt_input_file", input, Path.Combine(input, "a.txt"));
     }
 
     [Fact]
     public void OutputFileDrop_TakesAnExistingFileAndRefusesAFolder() {
         Open();
-        var file = Path.Combine(input, "a.txt");
-
-        Assert.Equal(DragDropEffects.None, Drop("txt_output_file_DragEnter", input).Effect);
-        Drop("txt_output_file_DragDrop", input);
-        Assert.Equal("", Get<TextBox>("txt_output_file").Text);
-
-        Assert.Equal(DragDropEffects.Copy, Drop("txt_output_file_DragEnter", file).Effect);
-        Drop("txt_output_file_DragDrop", file);
-        Assert.Equal(file, Get<TextBox>("txt_output_file").Text);
+        AssertDropTakes("txt_output_file", Path.Combine(input, "a.txt"), input);
     }
 
     [Fact]
