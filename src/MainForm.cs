@@ -801,6 +801,9 @@ namespace FileListExport {
 
                 files = new string[sCol.Count];
                 sCol.CopyTo(files, 0);
+                // Descending ordinal order puts each folder's file rows, whichever extension found
+                // them, before its folder-only row, as put_data_sanitize needs.
+                Array.Sort(files, (a, b) => string.CompareOrdinal(b, a));
             }
 
             // フラグが落ちていたら後続処理を抜ける
