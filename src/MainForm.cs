@@ -821,9 +821,6 @@ namespace FileListExport {
         /// <param name="total_count_flg">ファイル数カウントフラグ</param>
         private string[] get_files_list(string root_path, string pattern, bool total_count_flg) {
             try {
-                var _ = (bool)ht["chk_put_path"];
-                _ = (bool)ht["chk_put_dir"];
-                _ = (bool)ht["chk_put_file"];
                 var vc = (bool)ht["chk_set_ext"];
                 var vs = (bool)ht["chk_sub_dir"];
                 var vu = (string)ht["txt_upat_type"];
@@ -948,7 +945,6 @@ namespace FileListExport {
                 var vext = (bool)ht["chk_put_ext"];
                 var vutype = (bool)ht["chk_put_upat"];
                 var vsize = (bool)ht["chk_put_size"];
-                _ = (bool)ht["chk_put_attr"];
                 var vblank = (bool)ht["chk_blank_dir"];
 
                 var resuleCol = new StringCollection();
