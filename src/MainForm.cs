@@ -704,9 +704,8 @@ namespace FileListExport {
 
             // 検索する拡張子にチェックがある時
             var vc = (bool)ht["chk_set_ext"];
-            if (vc)
+            if (vc) {
                 // 出力条件：検索する拡張子
-            {
                 var ov = (string)ht["txt_ext"];
                 if (ov == null || ov.Trim() == "") {
                     lbl_message.ForeColor = Color.Red;
@@ -1005,7 +1004,7 @@ namespace FileListExport {
                 returnStr = new string[resuleCol.Count];
                 resuleCol.CopyTo(returnStr, 0);
                 // Distinct removes the duplicate rows that appear when the same file matches more
-                // than one listed extension. The ordinal-style sort then decides the final output
+                // than one listed extension. The sort then decides the final output
                 // order, so the reverse in get_files_list has no effect on it.
                 returnStr = returnStr.Distinct().ToArray();
                 Array.Sort(returnStr);
@@ -1091,8 +1090,7 @@ namespace FileListExport {
                         file = dInfo.Name;
                         ext = arrayData[3];
                         // After put_data_sanitize, index 4 holds size and index 5 holds time. They
-                        // are read crosswise here and then written back to match, so the slots at
-                        // 1036/1037 stay consistent.
+                        // are read crosswise here and written back to the same slots below.
                         upat = arrayData[5];
                         size = arrayData[4];
 
