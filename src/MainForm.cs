@@ -1054,9 +1054,9 @@ namespace FileListExport {
             var attr = "";
             var attrSp = "";
             var declineAttr = "";
-            System.IO.FileInfo dInfo = null;
-            System.IO.FileInfo pInfo = null;
-            System.IO.DirectoryInfo fInfo = null;
+            FileInfo fInfo = null;
+            FileInfo pInfo = null;
+            DirectoryInfo dInfo = null;
 
             var putHeader = get_header();
 
@@ -1079,15 +1079,15 @@ namespace FileListExport {
                     dirORfilePath = arrayData[2] != "" ? arrayData[2] : dirORfilePath;
 
                     if (File.Exists(dirORfilePath)) {
-                        dInfo = new System.IO.FileInfo(dirORfilePath);
-                        strDir = dInfo.DirectoryName;
+                        fInfo = new FileInfo(dirORfilePath);
+                        strDir = fInfo.DirectoryName;
 
                         // Goes through FileInfo only to get the final segment of the folder path.
                         // For example, C:\a\b gives "b" as the folder-name column.
-                        pInfo = new System.IO.FileInfo(strDir);
+                        pInfo = new FileInfo(strDir);
                         strParrentDir = pInfo.Name;
 
-                        file = dInfo.Name;
+                        file = fInfo.Name;
                         ext = arrayData[3];
                         // After put_data_sanitize, index 4 holds size and index 5 holds time. They
                         // are read crosswise here and written back to the same slots below.
@@ -1095,15 +1095,15 @@ namespace FileListExport {
                         size = arrayData[4];
 
                         // ファイル属性
-                        attr = dInfo.IsReadOnly ? "読み取り専用" : "";
+                        attr = fInfo.IsReadOnly ? "読み取り専用" : "";
 
                         // 隠し属性
-                        attrSp = (dInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden ? "隠し属性" : "";
+                        attrSp = (fInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden ? "隠し属性" : "";
                     } else if (Directory.Exists(dirORfilePath)) {
-                        fInfo = new DirectoryInfo(dirORfilePath);
+                        dInfo = new DirectoryInfo(dirORfilePath);
 
                         strDir = dirORfilePath;
-                        strParrentDir = fInfo.Name;
+                        strParrentDir = dInfo.Name;
 
                         file = "";
                         ext = arrayData[3];
@@ -1114,7 +1114,7 @@ namespace FileListExport {
                         attr = "";
 
                         // 隠し属性
-                        attrSp = (fInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden ? "隠し属性" : "";
+                        attrSp = (dInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden ? "隠し属性" : "";
                     }
 
                     // Joins the two attribute words. Both present gives "読み取り専用 / 隠し属性". One
