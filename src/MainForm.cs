@@ -531,7 +531,7 @@ namespace FileListExport {
             }
 
             // タイマー停止
-            timer_stopt();
+            timer_stop();
 
             // 画面操作を有効化
             input_unlock();
@@ -946,7 +946,7 @@ namespace FileListExport {
                 var vsize = (bool)ht["chk_put_size"];
                 var vblank = (bool)ht["chk_blank_dir"];
 
-                var resuleCol = new StringCollection();
+                var resultCol = new StringCollection();
                 var nullCheckCol = new StringCollection();
                 var result = string.Empty;
 
@@ -988,21 +988,21 @@ namespace FileListExport {
                         // that a later folder-only row for the same path is skipped, and so that
                         // it counts toward dir_count.
                         if (strDir != "" && file != "") {
-                            resuleCol.Add(result);
+                            resultCol.Add(result);
                             nullCheckCol.Add(strDir);
                         } else {
                             // フォルダのみの行を出力に含める
                             if (strDir != "" && !vblank)
                                 if (!nullCheckCol.Contains(strDir)) {
-                                    resuleCol.Add(result);
+                                    resultCol.Add(result);
                                     nullCheckCol.Add(strDir);
                                 }
                         }
                     }
                 }
 
-                returnStr = new string[resuleCol.Count];
-                resuleCol.CopyTo(returnStr, 0);
+                returnStr = new string[resultCol.Count];
+                resultCol.CopyTo(returnStr, 0);
                 // Distinct removes the duplicate rows that appear when the same file matches more
                 // than one listed extension. The sort then decides the final output
                 // order, so the reverse in get_files_list has no effect on it.
@@ -1046,7 +1046,7 @@ namespace FileListExport {
             var strData = "";
             string[] arrayData = null;
             var strDir = "";
-            var strParrentDir = "";
+            var strParentDir = "";
             var file = "";
             var ext = "";
             var size = "";
@@ -1085,7 +1085,7 @@ namespace FileListExport {
                         // Goes through FileInfo only to get the final segment of the folder path.
                         // For example, C:\a\b gives "b" as the folder-name column.
                         pInfo = new FileInfo(strDir);
-                        strParrentDir = pInfo.Name;
+                        strParentDir = pInfo.Name;
 
                         file = fInfo.Name;
                         ext = arrayData[3];
@@ -1103,7 +1103,7 @@ namespace FileListExport {
                         dInfo = new DirectoryInfo(dirORfilePath);
 
                         strDir = dirORfilePath;
-                        strParrentDir = dInfo.Name;
+                        strParentDir = dInfo.Name;
 
                         file = "";
                         ext = arrayData[3];
@@ -1127,7 +1127,7 @@ namespace FileListExport {
                     // Rewrites the row in place into the seven-slot layout that put_data expects:
                     // full folder, folder name, file name, extension, size, time, attributes.
                     arrayData[0] = strDir;
-                    arrayData[1] = strParrentDir;
+                    arrayData[1] = strParentDir;
                     arrayData[2] = file;
                     arrayData[3] = ext;
                     arrayData[4] = size;
@@ -1332,7 +1332,7 @@ namespace FileListExport {
             var ovlinkType = (bool)ht["chk_link_type"];
 
             var strDir = data[0];
-            var strParrentDir = data[1];
+            var strParentDir = data[1];
             var file = data[2];
             var ext = data[3];
             var size = data[4];
@@ -1362,7 +1362,7 @@ namespace FileListExport {
                 // The first column written gets no leading separator. Column order matches the
                 // header built in get_header.
                 if (vpath) result += result != "" ? sep + ex + strDir + ex : ex + strDir + ex;
-                if (vdir) result += result != "" ? sep + ex + strParrentDir + ex : ex + strParrentDir + ex;
+                if (vdir) result += result != "" ? sep + ex + strParentDir + ex : ex + strParentDir + ex;
                 if (vfile) result += result != "" ? sep + ex + file + ex : ex + file + ex;
                 if (vext) result += result != "" ? sep + ex + ext + ex : ex + ext + ex;
                 if (vsize) result += result != "" ? sep + ex + size + ex : ex + size + ex;
@@ -1374,7 +1374,7 @@ namespace FileListExport {
                 var fileNoTag = strDir + @"\" + file;
 
                 // A row with all three name fields empty produces no table row.
-                if (strDir != "" || strParrentDir != "" || file != "") {
+                if (strDir != "" || strParentDir != "" || file != "") {
                     result = result + "<tr>" + Environment.NewLine;
 
                     var strDirHtml = WebUtility.HtmlEncode(strDir);
@@ -1388,7 +1388,7 @@ namespace FileListExport {
 
                     string dirWk;
                     if (vdir) {
-                        dirWk = WebUtility.HtmlEncode(strParrentDir);
+                        dirWk = WebUtility.HtmlEncode(strParentDir);
                         if (ovlinkType) dirWk = "<a class='dir icon' href=\"" + strDirHtml + "\">" + dirWk + "</a>";
                         result = result + "<td>" + dirWk + "</td>" + Environment.NewLine;
                     }
@@ -1472,7 +1472,7 @@ namespace FileListExport {
             timer.Enabled = true;
         }
 
-        private void timer_stopt() {
+        private void timer_stop() {
             timer.Enabled = false;
         }
 
