@@ -385,16 +385,16 @@ namespace FileListExport {
             var ov = (string)ht["txt_output_file"];
             var iv = (string)ht["txt_input_file"];
 
-            var vv = "";
+            var initDir = "";
             // An empty output path starts the dialog on the desktop. Otherwise it opens in the
             // folder of the current output file.
             if (ov.Equals(null) || ov.Trim().Equals(""))
-                vv = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory); // デスクトップ
+                initDir = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory); // デスクトップ
             else
-                vv = Path.GetDirectoryName(ov);
+                initDir = Path.GetDirectoryName(ov);
 
 
-            openFileDialog1.InitialDirectory = vv;
+            openFileDialog1.InitialDirectory = initDir;
 
             var fn = "ls";
             // Suggested name is "ls" plus the input folder's last segment in brackets plus the
@@ -715,18 +715,17 @@ namespace FileListExport {
             }
 
             // 出力ファイルパス
-            var ovv = (string)ht["txt_output_file"];
-            var ovvv = "";
-            if (ovv.Equals(null) || ovv.Trim().Equals("")) {
+            var outputPath = (string)ht["txt_output_file"];
+            if (outputPath.Equals(null) || outputPath.Trim().Equals("")) {
                 lbl_message.ForeColor = Color.Red;
                 lbl_message.Text = "出力ファイルを指定して下さい";
                 return false;
             }
 
-            ovvv = Path.GetDirectoryName(ovv);
+            var outputDir = Path.GetDirectoryName(outputPath);
             // Only the folder of the output path must exist. The file itself is created or
             // overwritten by the writer.
-            if (!Directory.Exists(ovvv)) {
+            if (!Directory.Exists(outputDir)) {
                 lbl_message.ForeColor = Color.Red;
                 lbl_message.Text = "出力ファイルのパスが存在しません";
                 return false;
@@ -834,7 +833,7 @@ namespace FileListExport {
                 FileInfo fInfo = null;
 
                 // data整形用strings
-                String put_data;
+                string strData;
 
                 // 検索するフォルダのパスをキューに追加する。入力フォルダ直下が検索対象。
                 que.Enqueue(root_path);
@@ -883,21 +882,21 @@ namespace FileListExport {
                             if (!vc || pattern.Equals("*" + Path.GetExtension(filePath), StringComparison.OrdinalIgnoreCase)) {
                                 fInfo = new FileInfo(filePath);
 
-                                var vp = fInfo.DirectoryName;
-                                var vcc = fInfo.Extension;
-                                var vll = fInfo.LastWriteTime.ToString(vu);
+                                var strDir = fInfo.DirectoryName;
+                                var ext = fInfo.Extension;
+                                var upat = fInfo.LastWriteTime.ToString(vu);
                                 var flSize = fInfo.Length;
 
-                                put_data = "";
+                                strData = "";
                                 // The field order here (folder, full path, extension, byte size,
                                 // formatted time) is fixed. put_data_sanitize reads it by
                                 // position.
-                                put_data = put_data + vp + "\t";
-                                put_data = put_data + filePath + "\t";
-                                put_data = put_data + vcc + "\t";
-                                put_data = put_data + flSize + "\t";
-                                put_data += vll;
-                                sCol.Add(put_data);
+                                strData = strData + strDir + "\t";
+                                strData = strData + filePath + "\t";
+                                strData = strData + ext + "\t";
+                                strData = strData + flSize + "\t";
+                                strData += upat;
+                                sCol.Add(strData);
                                 file_count++;
                             }
                         }
@@ -1053,7 +1052,7 @@ namespace FileListExport {
             var upat = "";
             var attr = "";
             var attrSp = "";
-            var declineAttr = "";
+            var joinedAttr = "";
             FileInfo fInfo = null;
             FileInfo pInfo = null;
             DirectoryInfo dInfo = null;
@@ -1119,10 +1118,10 @@ namespace FileListExport {
 
                     // Joins the two attribute words. Both present gives "読み取り専用 / 隠し属性". One
                     // present gives just that word. None gives an empty string.
-                    declineAttr = "";
-                    if (attr != "" && attrSp == "") declineAttr = attr;
-                    if (attr == "" && attrSp != "") declineAttr = attrSp;
-                    if (attr != "" && attrSp != "") declineAttr = attr + " / " + attrSp;
+                    joinedAttr = "";
+                    if (attr != "" && attrSp == "") joinedAttr = attr;
+                    if (attr == "" && attrSp != "") joinedAttr = attrSp;
+                    if (attr != "" && attrSp != "") joinedAttr = attr + " / " + attrSp;
 
                     // Rewrites the row in place into the seven-slot layout that put_data expects:
                     // full folder, folder name, file name, extension, size, time, attributes.
@@ -1132,7 +1131,7 @@ namespace FileListExport {
                     arrayData[3] = ext;
                     arrayData[4] = size;
                     arrayData[5] = upat;
-                    arrayData[6] = declineAttr;
+                    arrayData[6] = joinedAttr;
 
                     strData = "";
                     if (vt)
