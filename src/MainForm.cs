@@ -102,15 +102,15 @@ namespace FileListExport {
             input_control_ht["groupBox7"] = this.groupBox7.Enabled;
             input_control_ht["groupBox8"] = this.groupBox8.Enabled;
 
-            foreach (var ht1 in input_control_ht.Keys) {
-                var keys = ht1.ToString();
+            foreach (var key in input_control_ht.Keys) {
+                var name = key.ToString();
                 // Controls are found by their Name property, searching nested children. The
                 // hashtable keys must match designer names exactly, or the lookup finds nothing
                 // and that control is left alone.
-                var keyList = Controls.Find(keys, true);
+                var found = Controls.Find(name, true);
 
-                if (keyList.Length > 0) {
-                    keyList[0].Enabled = false;
+                if (found.Length > 0) {
+                    found[0].Enabled = false;
                 }
             }
 
@@ -123,14 +123,14 @@ namespace FileListExport {
         ///     画面入力無効化解除 : void
         /// </summary>
         private void input_unlock() {
-            foreach (var ht1 in input_control_ht.Keys) {
-                var keys = ht1.ToString();
-                var keyList = Controls.Find(keys, true);
+            foreach (var key in input_control_ht.Keys) {
+                var name = key.ToString();
+                var found = Controls.Find(name, true);
 
-                if (keyList.Length > 0) {
+                if (found.Length > 0) {
                     // input_control_ht is only set by input_lock, so this must always follow a
                     // lock call.
-                    keyList[0].Enabled = (bool)input_control_ht[keys];
+                    found[0].Enabled = (bool)input_control_ht[name];
                 }
             }
         }
